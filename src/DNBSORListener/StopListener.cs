@@ -1,0 +1,11 @@
+using System;
+
+namespace com.quavanex.dnbsorbase.dnbsorlistener
+{
+	public class StopListener:java.io.Serializable
+	{
+		public StopListener()
+		{
+		}
+	}
+}
