@@ -16,6 +16,16 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 			return value == null ? null : SecurityElement.Escape(value.ToString());
 		}
 
+		/*
+		 * Hands the XML message from the user on to the SOR host
+		 * as a GenerateSOI request.
+		 */
+		public virtual void processGenerateSOIRequest(String inputString)
+		{
+			String [] args={"GenerateSOI", inputString};
+			jni.IDNBSORJNI.main(args);
+		}
+
 		/* 
 		 * Takes an array of input objects, generates an XML string,
 		 * and returns it...
@@ -24,7 +34,7 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 		{
 	  		
 			int length=input.Length;
-			String XMLString=null; //initialize
+			String XMLString="<CreateSOI>"; //initialize
 			
 			for (int x=0; x < length; x++)
 			{

@@ -1,5 +1,8 @@
 using System;
+using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Serialization;
+using System.Threading;
 
 using com.quavanex.dnbsorwebservices.dnbsorws;
 
@@ -10,8 +13,36 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 	 */
 	public sealed class DNBSORSocketListener
 	{        	
+		/* Reads and writes the one request object of a connection. */
+		public static DataContractSerializer serializer=new DataContractSerializer(typeof(Object),
+			new Type[]{typeof(String), typeof(SOIInput[]), typeof(ProductNameInputPlus),
+				typeof(JobOIDsInputPlus), typeof(ReleaseTableInputPlus), typeof(StopListener)});
+
 		public DNBSORSocketListener()
 		{		
+		}
+
+		/*
+		 * Listens on the port args[0] and runs each request on its own
+		 * thread, until a StopListener comes.
+		 */
+		public static void Main(String[] args)
+		{
+			int port=Int32.Parse(args[0]);
+			TcpListener listener=new TcpListener(IPAddress.Any, port);
+			listener.Start();
+			Console.WriteLine("DNBSORListener listening on port "+port);
+			while (true)
+			{
+				Object obj;
+				using (TcpClient client=listener.AcceptTcpClient())
+					obj=serializer.ReadObject(client.GetStream());
+				if (obj is StopListener)
+					break;
+				Request request=new Request(obj);
+				new Thread(request.run).Start();
+			}
+			listener.Stop();
 		}
 	} // end of class DNBSORSocketListener
 
@@ -26,6 +57,28 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 		public Request(Object obj)
 		{
 			this.inputObject=obj;
+		}
+
+		/* Hands the inputObject on to the DNBSORInterface by its type. */
+		public void run()
+		{
+			DNBISORInterface sor=new DNBESORInterfaceImpl();
+			if (inputObject is String)
+				sor.processGenerateSOIRequest((String)inputObject);
+			else if (inputObject is SOIInput[])
+				sor.processGenerateSOIRequest(sor.processSOIInputObject((SOIInput[])inputObject));
+			else if (inputObject is ProductNameInputPlus)
+				sor.processGetProductIDListRequest((ProductNameInputPlus)inputObject);
+			else if (inputObject is JobOIDsInputPlus)
+				sor.processGetJobListRequest((JobOIDsInputPlus)inputObject);
+			else if (inputObject is ReleaseTableInputPlus)
+			{
+				ReleaseTableInputPlus rt=(ReleaseTableInputPlus)inputObject;
+				if (rt.getRequestType()=="SetReleaseTable")
+					sor.processSetReleaseTableRequest(rt);
+				else
+					sor.processGetReleaseTableRequest(rt);
+			}
 		}
 	}
 }
