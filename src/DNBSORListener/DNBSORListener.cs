@@ -36,7 +36,18 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 			{
 				Object obj;
 				using (TcpClient client=listener.AcceptTcpClient())
-					obj=serializer.ReadObject(client.GetStream());
+				{
+					/* A request that can't be read, such as a cut off one, is dropped with its error. */
+					try
+					{
+						obj=serializer.ReadObject(client.GetStream());
+					}
+					catch (Exception e)
+					{
+						Console.Error.WriteLine(e);
+						continue;
+					}
+				}
 				if (obj is StopListener)
 					break;
 				Request request=new Request(obj);
@@ -62,22 +73,30 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 		/* Hands the inputObject on to the DNBSORInterface by its type. */
 		public void run()
 		{
-			DNBISORInterface sor=new DNBESORInterfaceImpl();
-			if (inputObject is String)
-				sor.processGenerateSOIRequest((String)inputObject);
-			else if (inputObject is SOIInput[])
-				sor.processGenerateSOIRequest(sor.processSOIInputObject((SOIInput[])inputObject));
-			else if (inputObject is ProductNameInputPlus)
-				sor.processGetProductIDListRequest((ProductNameInputPlus)inputObject);
-			else if (inputObject is JobOIDsInputPlus)
-				sor.processGetJobListRequest((JobOIDsInputPlus)inputObject);
-			else if (inputObject is ReleaseTableInputPlus)
+			/* A request that fails, such as one with a member left out, ends with its error on its own thread alone. */
+			try
 			{
-				ReleaseTableInputPlus rt=(ReleaseTableInputPlus)inputObject;
-				if (rt.getRequestType()=="SetReleaseTable")
-					sor.processSetReleaseTableRequest(rt);
-				else
-					sor.processGetReleaseTableRequest(rt);
+				DNBISORInterface sor=new DNBESORInterfaceImpl();
+				if (inputObject is String)
+					sor.processGenerateSOIRequest((String)inputObject);
+				else if (inputObject is SOIInput[])
+					sor.processGenerateSOIRequest(sor.processSOIInputObject((SOIInput[])inputObject));
+				else if (inputObject is ProductNameInputPlus)
+					sor.processGetProductIDListRequest((ProductNameInputPlus)inputObject);
+				else if (inputObject is JobOIDsInputPlus)
+					sor.processGetJobListRequest((JobOIDsInputPlus)inputObject);
+				else if (inputObject is ReleaseTableInputPlus)
+				{
+					ReleaseTableInputPlus rt=(ReleaseTableInputPlus)inputObject;
+					if (rt.getRequestType()=="SetReleaseTable")
+						sor.processSetReleaseTableRequest(rt);
+					else
+						sor.processGetReleaseTableRequest(rt);
+				}
+			}
+			catch (Exception e)
+			{
+				Console.Error.WriteLine(e);
 			}
 		}
 	}

@@ -140,6 +140,7 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 			request.productNameInput.e5Attribute=attribute("PartNumber", "A-100");
 			request.machineName="host";
 			request.port=5401;
+			send(port, new ProductNameInputPlus());
 			send(port, request);
 
 			Assert.Equal("IDNBSORJNI.main GetProductIDList|planner|secret|PRJ-PID|host|5401",
@@ -194,6 +195,8 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 		{
 			Thread stopped;
 			int stoppedPort=start(out stopped);
+			using (TcpClient client=new TcpClient("127.0.0.1", stoppedPort))
+				client.GetStream().Write(new byte[]{(byte)'<', (byte)'z'});
 			send(stoppedPort, new StopListener());
 			Assert.True(stopped.Join(10000));
 		}
