@@ -1,6 +1,5 @@
 using System;
 using com.quavanex.dnbsorwebservices.dnbsorws;
-using com.quavanex.dnbsorbase.dnbsorjni;
 
 namespace com.quavanex.dnbsorbase.dnbsorlistener{
 /**
