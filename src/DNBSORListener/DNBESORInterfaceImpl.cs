@@ -5,7 +5,7 @@ using jni = com.quavanex.dnbsorbase.dnbsorjni;
 
 namespace com.quavanex.dnbsorbase.dnbsorlistener
 {
-	public partial class DNBESORInterfaceImpl: DNBISORInterface
+	public class DNBESORInterfaceImpl: DNBISORInterface
 	{
 		public DNBESORInterfaceImpl()
 		{			
@@ -54,7 +54,7 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 					
 				String requestType=input[x].getSOIParam().getRequestType();
 				String machineName=input[x].getSOIParam().getMachineName();
-				String transactionID=input[x].getSOIParam().getTransactionID();;
+				String transactionID=input[x].getSOIParam().getTransactionID();
 				String pngCATName=input[x].getSOIParam().getPackNGoCATProcessName();
 				
 				bool generatePackNGo=input[x].getSOIParam().getGeneratePackNGo();

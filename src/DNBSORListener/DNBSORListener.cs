@@ -62,7 +62,7 @@ namespace com.quavanex.dnbsorbase.dnbsorlistener
 	 * The inputObject could be any input that the
 	 * DNBSORInterface Impl needs...
 	 */
-	public partial class Request: java.lang.Runnable
+	public class Request: java.lang.Runnable
 	{
 		public Object inputObject;
 		public Request(Object obj)
